@@ -6,6 +6,7 @@ namespace DotNetCOM.WebStoreConsumer {
     using System.Web.Services.Protocols;
     using System.Data;
     using System.Xml.Serialization;
+    using DotNetCOM.WebStoreAdmin;
 
 
 

@@ -1,0 +1,11 @@
+/*
+ * Event arguments of the SMTP send events.
+ */
+using System;
+
+namespace Westwind.InternetTools
+{
+	public class SendMailEventArgs : EventArgs
+	{
+	}
+}
