@@ -2,8 +2,8 @@
  * Creates any registered COM component by its ProgId on a new single-threaded apartment thread,
  * calls one named method with one argument, then raises a completion event that COM clients
  * receive through the dispatch event interface. RunMultiThreadedCom stores the request in public
- * fields and returns at once, and the worker reads those fields later. The called method's return
- * value is dropped.
+ * fields, hands the worker its own copy of it and returns at once. The called method's return
+ * value is dropped, and a failed creation or call still ends with the event.
  */
 using System;
 using System.Linq;
@@ -48,8 +48,8 @@ namespace DotNetCOM
 	{
 
 		/// <summary>
-		/// These fields are shared between the caller and the worker thread: they are written
-		/// before the thread starts and read on it.
+		/// These fields hold the last request; each worker thread is handed its own copy of it,
+		/// so a later call doesn't change a run that has started.
 		/// </summary>
 		public string ProgId=string.Empty;
 		public string Method=string.Empty;
@@ -84,7 +84,7 @@ namespace DotNetCOM
 
 			// The thread is marked STA before Start, since a running thread's apartment can't be
 			// changed, so the component is created in that apartment.
-			Thread thread = new Thread(new ThreadStart(RunMultiThreadedCom_ThreadMethod));
+			Thread thread = new Thread(() => RunMultiThreadedCom_ThreadMethod(ProgId, Method, Parameter));
 			thread.ApartmentState = ApartmentState.STA;
 			thread.Start();
 		}
@@ -94,14 +94,20 @@ namespace DotNetCOM
 		/// method and then fires an event that the thread has completed.
 		/// No return values are passed back.
 		/// </summary>
-		private void RunMultiThreadedCom_ThreadMethod()
+		private void RunMultiThreadedCom_ThreadMethod(string ProgId, string Method, object Parameter)
 		{			
-			// An unregistered ProgId yields a null type, and CreateInstance then throws on this
-			// thread, before the call and the event.
-			Type ServerType = Type.GetTypeFromProgID(ProgId);
-			object Server = Activator.CreateInstance(ServerType);
-			// *** Make the actual Com call
-			ComUtils.CallMethod(Server,this.Method, new Object[] { this.Parameter });
+			try
+			{
+				Type ServerType = Type.GetTypeFromProgID(ProgId);
+				object Server = Activator.CreateInstance(ServerType);
+				// *** Make the actual Com call
+				ComUtils.CallMethod(Server,Method, new Object[] { Parameter });
+			}
+			catch (Exception)
+			{
+				// An unregistered ProgId (a null type) or a failing call ends the run here
+				// instead of the process; no result is passed back, so the event still follows.
+			}
 
 			// The event is null when no handler is attached, so the raise is skipped.
 			if (this.ThreadCompleted != null)

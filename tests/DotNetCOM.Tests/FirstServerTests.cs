@@ -1,7 +1,9 @@
 /*
- * Jobs 1 to 4: FirstServer's answers, and the late-bound call that the launcher makes on its thread.
+ * Jobs 1 to 4: FirstServer's answers, the late-bound call that the launcher makes on its thread, and
+ * the launcher's end when the ProgId is not registered.
  */
 using System;
+using System.Threading;
 using DotNetCOM;
 using Westwind.Tools;
 using Xunit;
@@ -47,6 +49,18 @@ namespace DotNetCOM.Tests
 		public void CallMethodOfAMissingMethodFails()
 		{
 			Assert.Throws<MissingMethodException>(() => ComUtils.CallMethod(new FirstServer(), "Goodbye", new object[] { "Jane" }));
+		}
+
+		[Fact]
+		public void LauncherOfAnUnregisteredProgIdStillRaisesThreadCompleted()
+		{
+			MultiThreadedComLauncher launcher = new MultiThreadedComLauncher();
+			ManualResetEvent completed = new ManualResetEvent(false);
+			launcher.ThreadCompleted += () => completed.Set();
+
+			launcher.RunMultiThreadedCom("DotNetCOM.NoSuchServer", "HelloWorld", "Jane");
+
+			Assert.True(completed.WaitOne(10000));
 		}
 	}
 }
