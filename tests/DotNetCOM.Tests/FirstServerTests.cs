@@ -1,5 +1,5 @@
 /*
- * Jobs 1 to 4: FirstServer's answers, the late-bound call that the launcher makes on its thread, and
+ * FirstServer's answers, the late-bound call that the launcher makes on its thread, and
  * the launcher's end when the ProgId is not registered.
  */
 using System;

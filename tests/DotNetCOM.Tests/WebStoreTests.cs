@@ -1,5 +1,5 @@
 /*
- * Jobs 5 to 14: the two SOAP proxies as a caller uses them, against the web store stand-in
+ * The two SOAP proxies as a caller uses them, against the web store stand-in
  * started on a free localhost port. The store is shared, so each test uses its own Skus and
  * invoice numbers.
  */
